@@ -620,7 +620,7 @@ namespace PCSpaceCheck
 
                 DirectoryInfo dir = current.info.RootDirectory;
 
-                currentPath = dir.Name;
+                currentPath = dir.FullName;
 
                 Array.Resize<driveMap>(ref dirMapping, 0);
 
@@ -658,7 +658,7 @@ namespace PCSpaceCheck
                 chMainChart.Series[0].Clear();
                 string name = currentPath;
                 chMainChart.Header.Text = name;
-                if (name.IndexOf("\\") >= 0)
+                if (name.IndexOf(Path.DirectorySeparatorChar) >= 0)
                 {
                     DirectoryInfo dir = new DirectoryInfo(currentPath);
                     try
@@ -672,7 +672,7 @@ namespace PCSpaceCheck
 
                             name = curDir.FullName;
 
-                            int dLocat = name.LastIndexOf("\\");
+                            int dLocat = name.LastIndexOf(Path.DirectorySeparatorChar);
 
 
 
@@ -746,10 +746,10 @@ namespace PCSpaceCheck
                         nom = folstr.IndexOf(' ');
                         folstr = folstr.Remove(0, nom + 1);
 
-                        currentPath += folstr;
+                        currentPath = Path.Combine(currentPath, folstr);
                     }
 
-                    if (currentPath.Substring(currentPath.Length - 1, 1) != "\\") currentPath += "\\";
+                    if (currentPath.Substring(currentPath.Length - 1, 1) != Path.DirectorySeparatorChar.ToString()) currentPath += Path.DirectorySeparatorChar;
 
                     if (chMainChart.Header.Text == "All free" || chMainChart.Header.Text == "All used")
                     {
@@ -762,7 +762,7 @@ namespace PCSpaceCheck
                             {
                                 dirs = drivesArr[i].info.RootDirectory;
 
-                                if (dirs.Name == currentPath)
+                                if (dirs.FullName.TrimEnd(Path.DirectorySeparatorChar) == currentPath.TrimEnd(Path.DirectorySeparatorChar))
                                 {
                                     driveShw = drivesArr[i];
                                     break;
@@ -772,7 +772,7 @@ namespace PCSpaceCheck
                         }
 
                         dirs = driveShw.info.RootDirectory;
-                        currentPath = dirs.Name;
+                        currentPath = dirs.FullName;
 
                         driveSelected(sender, e, driveShw);
                     }
@@ -877,18 +877,18 @@ namespace PCSpaceCheck
 
         private void pbUpDir_Click(object sender, EventArgs e)
         {
-            if (currentPath.LastIndexOf("\\") < 4 && currentPath.LastIndexOf("\\") >= 0)
+            if (currentPath.LastIndexOf(Path.DirectorySeparatorChar) < 4 && currentPath.LastIndexOf(Path.DirectorySeparatorChar) >= 0)
             {
                 currentPath = "All used";
                 addChartInfo();
             }
             else if (currentPath != "All used" && currentPath != "All free")
             {
-                if (currentPath.LastIndexOf("\\") != currentPath.IndexOf("\\"))
+                if (currentPath.LastIndexOf(Path.DirectorySeparatorChar) != currentPath.IndexOf(Path.DirectorySeparatorChar))
                 {
                     currentPath = currentPath.Remove(currentPath.Length - 2, 2);
 
-                    int ulast = currentPath.LastIndexOf("\\");
+                    int ulast = currentPath.LastIndexOf(Path.DirectorySeparatorChar);
 
                     currentPath = currentPath.Remove(ulast + 1, currentPath.Length - ulast - 1);
 
@@ -1059,7 +1059,7 @@ namespace PCSpaceCheck
 
         void pbExplorer_Click(Object sender, EventArgs e)
         {
-            if (currentPath.IndexOf(":") < 0)
+            if (currentPath.IndexOf(Path.DirectorySeparatorChar) < 0)
             {
                 try
                 {
