@@ -30,7 +30,7 @@ namespace PCSpaceCheck
         private enum RecycleFlags : uint
         {
             SHERB_NOCONFIRMATION = 0x01,
-            SHERB_NOPROGRESSUI = 0x01,
+            SHERB_NOPROGRESSUI = 0x02,
             SHERB_NOSOUND = 0x04
         }
 
@@ -535,6 +535,7 @@ namespace PCSpaceCheck
         {
             lbRefresh.Visible = true;
 
+            if (drivesArr != null) foreach (DriveShow old in drivesArr) old.Dispose();
             drivesArr = null;
             panDrives.Controls.Clear();
 
@@ -644,7 +645,9 @@ namespace PCSpaceCheck
             }
             catch
             {
-
+                lbLoading.Visible = false;
+                pbDiscScan.Visible = false;
+                MessageBox.Show("An error occured.");
             }
         }
 
@@ -808,7 +811,7 @@ namespace PCSpaceCheck
                 catch { }
             }
 
-            pbDiscScan.Value += (int)(size / 1024 / 1024);
+            pbDiscScan.Value = Math.Min(pbDiscScan.Maximum, pbDiscScan.Value + (int)(size / 1024 / 1024));
 
             DirectoryInfo[] subDir = dir.GetDirectories();
 

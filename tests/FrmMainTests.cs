@@ -134,6 +134,13 @@ namespace PCSpaceCheck.Tests
             Assert.Equal(new[] { "100 KB c 102400", "200 KB a 204800" },
                 Enumerable.Range(0, 2).Select(i => chart.Series[0][i].Label + " " + chart.Series[0][i].Value).OrderBy(s => s));
 
+            //Lengths summed beyond the used space that sized the progress bar (a sparse file here) still count
+            using (FileStream sparse = File.Create(Path.Combine(temp, "a", "b", "sparse"))) sparse.SetLength(2 * 1024 * 1024);
+            control<ProgressBar>("pbDiscScan").Maximum = 1;
+            field("dirMapping").SetValue(form, new driveMap[0]);
+            form.mapDrive(temp);
+            Assert.Equal(2 * 1024 * 1024 + 200 * 1024, form.getDirSize(Path.Combine(temp, "a")));
+
             field("currentPath").SetValue(form, Path.Combine(temp, "gone") + separator);
             form.addChartInfo();
             Assert.Equal("All drives detected", chart.Header.Text);
