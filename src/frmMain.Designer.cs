@@ -49,9 +49,9 @@ namespace PCSpaceCheck
             this.panDrives = new System.Windows.Forms.Panel();
             this.lbRefresh = new System.Windows.Forms.Label();
             this.linkPal = new System.Windows.Forms.LinkLabel();
-            this.label1 = new System.Windows.Forms.Label();
+            this.lbDefrag = new System.Windows.Forms.Label();
             this.lbPrograms = new System.Windows.Forms.Label();
-            this.label2 = new System.Windows.Forms.Label();
+            this.lbClean = new System.Windows.Forms.Label();
             this.lbIEtemp = new System.Windows.Forms.Label();
             this.lbRecycle = new System.Windows.Forms.Label();
             this.chMainChart = new Steema.TeeChart.TChart();
@@ -105,18 +105,18 @@ namespace PCSpaceCheck
             this.linkPal.Size = new System.Drawing.Size(259, 18);
             this.linkPal.TabIndex = 1;
             // 
-            // label1
+            // lbDefrag
             // 
-            this.label1.Anchor = System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left;
-            this.label1.AutoSize = true;
-            this.label1.BackColor = System.Drawing.Color.Transparent;
-            this.label1.Location = new System.Drawing.Point(12, 468);
-            this.label1.Name = "label1";
-            this.label1.Size = new System.Drawing.Size(39, 13);
-            this.label1.TabIndex = 3;
-            this.label1.Text = "Defrag";
-            this.label1.Click += new System.EventHandler(this.label1_Click);
-            this.label1.MouseMove += new System.Windows.Forms.MouseEventHandler(this.label1_MouseMove);
+            this.lbDefrag.Anchor = System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left;
+            this.lbDefrag.AutoSize = true;
+            this.lbDefrag.BackColor = System.Drawing.Color.Transparent;
+            this.lbDefrag.Location = new System.Drawing.Point(12, 468);
+            this.lbDefrag.Name = "lbDefrag";
+            this.lbDefrag.Size = new System.Drawing.Size(39, 13);
+            this.lbDefrag.TabIndex = 3;
+            this.lbDefrag.Text = "Defrag";
+            this.lbDefrag.Click += new System.EventHandler(this.lbDefrag_Click);
+            this.lbDefrag.MouseMove += new System.Windows.Forms.MouseEventHandler(this.lbDefrag_MouseMove);
             // 
             // lbPrograms
             // 
@@ -130,17 +130,17 @@ namespace PCSpaceCheck
             this.lbPrograms.Click += new System.EventHandler(this.lbPrograms_Click);
             this.lbPrograms.MouseMove += new System.Windows.Forms.MouseEventHandler(this.lbPrograms_MouseMove);
             // 
-            // label2
+            // lbClean
             // 
-            this.label2.Anchor = System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left;
-            this.label2.AutoSize = true;
-            this.label2.Location = new System.Drawing.Point(147, 468);
-            this.label2.Name = "label2";
-            this.label2.Size = new System.Drawing.Size(49, 26);
-            this.label2.TabIndex = 7;
-            this.label2.Text = "Clean up\r\n Wizard";
-            this.label2.Click += new System.EventHandler(this.label2_Click);
-            this.label2.MouseMove += new System.Windows.Forms.MouseEventHandler(this.label2_MouseMove);
+            this.lbClean.Anchor = System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left;
+            this.lbClean.AutoSize = true;
+            this.lbClean.Location = new System.Drawing.Point(147, 468);
+            this.lbClean.Name = "lbClean";
+            this.lbClean.Size = new System.Drawing.Size(49, 26);
+            this.lbClean.TabIndex = 7;
+            this.lbClean.Text = "Clean up\r\n Wizard";
+            this.lbClean.Click += new System.EventHandler(this.lbClean_Click);
+            this.lbClean.MouseMove += new System.Windows.Forms.MouseEventHandler(this.lbClean_MouseMove);
             // 
             // lbIEtemp
             // 
@@ -413,7 +413,7 @@ namespace PCSpaceCheck
             this.pbPrograms.TabIndex = 4;
             this.pbPrograms.TabStop = false;
             this.pbPrograms.Click += new System.EventHandler(this.pbPrograms_Click);
-            this.pbPrograms.MouseMove += new System.Windows.Forms.MouseEventHandler(this.pictureBox1_MouseMove);
+            this.pbPrograms.MouseMove += new System.Windows.Forms.MouseEventHandler(this.pbPrograms_MouseMove);
             // 
             // pbDefrag
             // 
@@ -446,12 +446,12 @@ namespace PCSpaceCheck
             this.Controls.Add(this.lbRecycle);
             this.Controls.Add(this.pbRecycle);
             this.Controls.Add(this.pbIEtemp);
-            this.Controls.Add(this.label2);
+            this.Controls.Add(this.lbClean);
             this.Controls.Add(this.pbClean);
             this.Controls.Add(this.lbPrograms);
             this.Controls.Add(this.pbPrograms);
             this.Controls.Add(this.pbDefrag);
-            this.Controls.Add(this.label1);
+            this.Controls.Add(this.lbDefrag);
             this.Controls.Add(this.linkPal);
             this.Controls.Add(this.panDrives);
             this.DoubleBuffered = true;
@@ -926,7 +926,7 @@ namespace PCSpaceCheck
                 pbDefrag.BorderStyle = BorderStyle.FixedSingle;
         }
 
-        void label1_MouseMove(Object sender, MouseEventArgs e)
+        void lbDefrag_MouseMove(Object sender, MouseEventArgs e)
         {
             pbDefrag_MouseMove(sender, e);
         }
@@ -947,12 +947,12 @@ namespace PCSpaceCheck
             }
         }
 
-        void label1_Click(Object sender, EventArgs e)
+        void lbDefrag_Click(Object sender, EventArgs e)
         {
             pbDefrag_Click(sender, e);
         }
 
-        private void pictureBox1_MouseMove(object sender, MouseEventArgs e)
+        private void pbPrograms_MouseMove(object sender, MouseEventArgs e)
         {
             if (pbPrograms.BorderStyle != BorderStyle.FixedSingle)
                 pbPrograms.BorderStyle = BorderStyle.FixedSingle;
@@ -960,7 +960,7 @@ namespace PCSpaceCheck
 
         void lbPrograms_MouseMove(Object sender, MouseEventArgs e)
         {
-            pictureBox1_MouseMove(sender, e);
+            pbPrograms_MouseMove(sender, e);
         }
 
         private void pbPrograms_Click(object sender, EventArgs e)
@@ -986,7 +986,7 @@ namespace PCSpaceCheck
                 pbClean.BorderStyle = BorderStyle.FixedSingle;
         }
 
-        void label2_MouseMove(Object sender, MouseEventArgs e)
+        void lbClean_MouseMove(Object sender, MouseEventArgs e)
         {
             pbClean_MouseMove(sender, e);
         }
@@ -1004,7 +1004,7 @@ namespace PCSpaceCheck
         }
 
 
-        void label2_Click(Object sender, EventArgs e)
+        void lbClean_Click(Object sender, EventArgs e)
         {
             pbClean_Click(sender, e);
         }

@@ -12,11 +12,11 @@ namespace PCSpaceCheck
         private System.Windows.Forms.Panel panDrives;
         private System.Windows.Forms.LinkLabel linkPal;
         private System.Windows.Forms.PictureBox pbDefrag;
-        private System.Windows.Forms.Label label1;
+        private System.Windows.Forms.Label lbDefrag;
         private System.Windows.Forms.PictureBox pbPrograms;
         private System.Windows.Forms.Label lbPrograms;
         private System.Windows.Forms.PictureBox pbClean;
-        private System.Windows.Forms.Label label2;
+        private System.Windows.Forms.Label lbClean;
         private System.Windows.Forms.PictureBox pbIEtemp;
         private System.Windows.Forms.Label lbIEtemp;
         private System.Windows.Forms.PictureBox pbRecycle;

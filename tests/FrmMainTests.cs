@@ -199,7 +199,7 @@ namespace PCSpaceCheck.Tests
             string record = null;
             foreach (string program in new[] { "dfrgui.exe", "appwiz.cpl", "cleanmgr.exe", "inetcpl.cpl" }) record = this.record(Path.Combine(system, program), program);
 
-            foreach (string label in new[] { "label1", "lbPrograms", "label2", "lbIEtemp" }) raise(control<Label>(label), "OnClick", EventArgs.Empty);
+            foreach (string label in new[] { "lbDefrag", "lbPrograms", "lbClean", "lbIEtemp" }) raise(control<Label>(label), "OnClick", EventArgs.Empty);
 
             Assert.Equal(new[] { "appwiz.cpl", "cleanmgr.exe", "dfrgui.exe", "inetcpl.cpl" }, waitLines(record, 4).OrderBy(s => s));
         }
@@ -239,7 +239,7 @@ namespace PCSpaceCheck.Tests
         [Fact]
         public void hoverOverToolBordersItsIconUntilMouseEntersForm()
         {
-            string[] labels = { "label1", "lbPrograms", "label2", "lbIEtemp", "lbRecycle" };
+            string[] labels = { "lbDefrag", "lbPrograms", "lbClean", "lbIEtemp", "lbRecycle" };
             string[] icons = { "pbDefrag", "pbPrograms", "pbClean", "pbIEtemp", "pbRecycle" };
             for (int i = 0; i < labels.Length; i++)
             {
