@@ -459,7 +459,7 @@ namespace PCSpaceCheck
             this.Name = "frmMain";
             this.Text = "PCSpaceCheck";
             this.MouseEnter += new System.EventHandler(this.frmMain_MouseEnter);
-            this.Load += new System.EventHandler(this.Form1_Load);
+            this.Load += new System.EventHandler(this.frmMain_Load);
             this.panDrives.ResumeLayout(false);
             this.panDrives.PerformLayout();
             ((System.ComponentModel.ISupportInitialize)(this.pbExplorer)).EndInit();
@@ -834,7 +834,7 @@ namespace PCSpaceCheck
             return size;
         }
 
-        void Form1_Load(object sender, EventArgs e)
+        void frmMain_Load(object sender, EventArgs e)
         {
             getDrives();
             calcShowDriveSizes();
