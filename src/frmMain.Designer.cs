@@ -485,37 +485,37 @@ namespace PCSpaceCheck
             string unit = "B";
             string result;
 
-            if (bytes > 1024) // 1024
-            {
-                bytes = bytes / 1024; //1024
-                unit = "KB"; //KB
-            }
-
-            if (bytes > 1024) //1024
+            if (bytes > 1024)
             {
                 bytes = bytes / 1024;
-                unit = "MB"; //MB
+                unit = "KB";
             }
 
-            if (bytes > 1024) //1024
+            if (bytes > 1024)
             {
                 bytes = bytes / 1024;
-                unit = "GB"; //GB
+                unit = "MB";
             }
 
-            if (bytes > 1024) //1024
+            if (bytes > 1024)
             {
                 bytes = bytes / 1024;
-                unit = "TB"; //TB
+                unit = "GB";
             }
 
-            if (bytes > 1024) //1024
+            if (bytes > 1024)
             {
                 bytes = bytes / 1024;
-                unit = "PB"; //PB
+                unit = "TB";
             }
 
-            if (bytes > 1024) //1024
+            if (bytes > 1024)
+            {
+                bytes = bytes / 1024;
+                unit = "PB";
+            }
+
+            if (bytes > 1024)
             {
                 bytes = bytes / 1024;
                 unit = "EB";
@@ -651,7 +651,7 @@ namespace PCSpaceCheck
             }
         }
 
-        //Add manages to add info to chart
+        //Adds the current view's info to the chart
 
         public void addChartInfo()
         {
