@@ -723,7 +723,7 @@ namespace PCSpaceCheck
         {
             try
             {
-                string folstr = ((Steema.TeeChart.Styles.SeriesPoint)s[valueIndex]).Label;
+                string folstr = s[valueIndex].Label;
 
                 if (folstr.IndexOf("Used") >= 0 && chMainChart.Header.Text == "All drives detected")
                 {
